@@ -390,6 +390,16 @@ namespace SerialTester
 
         private void timer_Tick(object sender, EventArgs e)
         {
+            // Mono never raises DataReceived
+            try
+            {
+                if (Type.GetType("Mono.Runtime") != null && serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+                {
+                    serialPort1_DataReceived(serialPort1, null);
+                }
+            }
+            catch (InvalidOperationException)
+            { }
             if (reSend > 0 && tickCounter > tickTarget)
             {
                 // its time to resend
