@@ -35,6 +35,7 @@ namespace SerialTester
         string subMsg = string.Empty;
         bool partMsg = false;
         long RxCountdown = 0;
+        static readonly bool onMono = Type.GetType("Mono.Runtime") != null;
 
         public FrmMain()
         {
@@ -393,7 +394,7 @@ namespace SerialTester
             // Mono never raises DataReceived
             try
             {
-                if (Type.GetType("Mono.Runtime") != null && serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+                if (onMono && serialPort1.IsOpen && serialPort1.BytesToRead > 0)
                 {
                     serialPort1_DataReceived(serialPort1, null);
                 }
