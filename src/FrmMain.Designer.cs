@@ -261,6 +261,7 @@ namespace SerialTester
             // 
             resources.ApplyResources(this.cbxFraming, "cbxFraming");
             this.cbxFraming.AllowDrop = true;
+            this.cbxFraming.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbxFraming.FormattingEnabled = true;
             this.cbxFraming.Items.AddRange(new object[] {
             resources.GetString("cbxFraming.Items"),
@@ -320,6 +321,7 @@ namespace SerialTester
             // cbxRate
             // 
             resources.ApplyResources(this.cbxRate, "cbxRate");
+            this.cbxRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbxRate.FormattingEnabled = true;
             this.cbxRate.Items.AddRange(new object[] {
             resources.GetString("cbxRate.Items"),

@@ -45,6 +45,7 @@ namespace SerialTester
             lastElapsedMilliseconds = watch.ElapsedMilliseconds;
             cbxRate.SelectedIndex = 0;
             cbxFraming.SelectedIndex = 0;
+            serialPort1.Encoding = System.Text.Encoding.GetEncoding(28591);    // so that [hh] sends the byte hh, also above 7F
 
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             string strProductName = ((System.Reflection.AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(System.Reflection.AssemblyTitleAttribute), false)).Title;
@@ -84,22 +85,27 @@ namespace SerialTester
                             Properties.Settings.Default.Stop = frm.cbxStop.Text;
                             Properties.Settings.Default.Save();
 
-                            serialPort1.PortName = frm.cbxPort.Text;
-                            serialPort1.BaudRate = Convert.ToInt32(frm.cbxBaud.Text);
-                            var p = frm.cbxParity.SelectedIndex;
-                            switch (p)
-                            {
-                                case 0: serialPort1.Parity = Parity.None; break;
-                                case 1: serialPort1.Parity = Parity.Odd; break;
-                                case 2: serialPort1.Parity = Parity.Even; break;
-                            }
-
                             try
                             {
+                                serialPort1.PortName = frm.cbxPort.Text;
+                                serialPort1.BaudRate = Convert.ToInt32(frm.cbxBaud.Text);
+                                var p = frm.cbxParity.SelectedIndex;
+                                switch (p)
+                                {
+                                    case 0: serialPort1.Parity = Parity.None; break;
+                                    case 1: serialPort1.Parity = Parity.Odd; break;
+                                    case 2: serialPort1.Parity = Parity.Even; break;
+                                }
+                                serialPort1.DataBits = Convert.ToInt32(frm.cbxData.Text);
+                                serialPort1.StopBits = (StopBits)Convert.ToInt32(frm.cbxStop.Text);
+
                                 serialPort1.Open();
                             }
-                            catch (Exception)
-                            { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show(ex.Message);
+                                return;
+                            }
 
                             btnConnect.Text = lblConnect.Text.Split('|')[1];
                             btnSend.Enabled = true;
@@ -122,7 +128,7 @@ namespace SerialTester
             string strout = "";
             for (int i = 0; i < s.Length; i++)
             {
-                if (i < s.Length - 3 && s[i] == '[' && s[i+3] == ']')
+                if (i < s.Length - 3 && s[i] == '[' && s[i+3] == ']' && Uri.IsHexDigit(s[i+1]) && Uri.IsHexDigit(s[i+2]))
                 {
                     int n = Convert.ToInt32(s[i+1].ToString() + s[i+2].ToString(), 16);
                     strout += Convert.ToChar(n).ToString();
@@ -141,7 +147,7 @@ namespace SerialTester
             string strout = "";
             for (int i = 0; i < s.Length; i++)
             {
-                var by = Convert.ToByte(s[i]);
+                var by = (int)s[i];
                 if (by < 32)
                 {
                     if (cbxShowControl.Checked)
@@ -230,7 +236,7 @@ namespace SerialTester
                 CRLF = "";
             }
 
-            if (tBxSend.Text.Contains("File"))
+            if (fileContentList != null && tBxSend.Text == "File: " + openFileDialog.FileName)
             {
                 if (reSend > 0)
                 {
@@ -250,6 +256,7 @@ namespace SerialTester
             }
 
             sToSend = tBxSend.Text;
+            fileContentPos = 0;
             switch (cbxRate.SelectedIndex)
             {
                 case 0:

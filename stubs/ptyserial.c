@@ -2,8 +2,8 @@
  * of stubs/loopback; loaded with LD_PRELOAD. Mono's SerialPort.Open refuses a pseudo-terminal:
  * - it has no modem lines, so TIOCMGET and TIOCMSET fail with ENOTTY: here TIOCMGET reports
  *   what TIOCMSET stored;
- * - it keeps no parity (the kernel clears PARENB, and glibc's tcsetattr then reports EINVAL):
- *   here the settings are applied without it.
+ * - it keeps no parity and only 8 data bits (the kernel sets CS8 and clears PARENB, and glibc's
+ *   tcsetattr then reports EINVAL): here the settings are applied with those.
  * Every other call is passed through untouched. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -41,10 +41,10 @@ int tcsetattr(int fd, int actions, const struct termios *settings)
     if (!real_tcsetattr)
         real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
     int result = real_tcsetattr(fd, actions, settings);
-    if (result == -1 && errno == EINVAL && (settings->c_cflag & PARENB)) {
-        struct termios without_parity = *settings;
-        without_parity.c_cflag &= ~(PARENB | PARODD);
-        result = real_tcsetattr(fd, actions, &without_parity);
+    if (result == -1 && errno == EINVAL && (settings->c_cflag & (PARENB | CSIZE)) != CS8) {
+        struct termios as_pty = *settings;
+        as_pty.c_cflag = (as_pty.c_cflag & ~(PARENB | PARODD | CSIZE)) | CS8;
+        result = real_tcsetattr(fd, actions, &as_pty);
     }
     return result;
 }

@@ -76,7 +76,7 @@ namespace SerialTester.Tests
             dialog.AcceptButton.PerformClick();
         }
 
-        void Connect(int parity = 0)
+        void Connect(int parity = 0, string data = "8", string stop = "1")
         {
             OnDialog(dialog =>
             {
@@ -84,6 +84,8 @@ namespace SerialTester.Tests
                 connect.cbxPort.SelectedItem = Port;
                 connect.cbxBaud.SelectedItem = "19200";
                 connect.cbxParity.SelectedIndex = parity;
+                connect.cbxData.SelectedItem = data;
+                connect.cbxStop.SelectedItem = stop;
                 connect.AcceptButton.PerformClick();
             });
             Get<Button>("btnConnect").PerformClick();
@@ -113,12 +115,11 @@ namespace SerialTester.Tests
         [Fact]
         public void ConnectOpensChosenPortAndSavesItDisconnectClosesIt()
         {
-            Connect(2);
+            Connect(2, "7", "2");
             var port = Get<SerialPort>("serialPort1");
-            Assert.Equal(19200, port.BaudRate);
-            Assert.Equal(Parity.Even, port.Parity);
+            Assert.Equal(new object[] { 19200, Parity.Even, 7, StopBits.Two }, new object[] { port.BaudRate, port.Parity, port.DataBits, port.StopBits });
             Settings.Default.Reload();
-            Assert.Equal(new object[] { Port, "19200", 2 }, new object[] { Settings.Default.Port, Settings.Default.Baud, Settings.Default.Parity });
+            Assert.Equal(new object[] { Port, "19200", 2, "7", "2" }, new object[] { Settings.Default.Port, Settings.Default.Baud, Settings.Default.Parity, Settings.Default.Data, Settings.Default.Stop });
             Assert.Equal("Disconnect", Get<Button>("btnConnect").Text);
             Assert.True(Get<Button>("btnSend").Enabled);
 
@@ -131,6 +132,20 @@ namespace SerialTester.Tests
             Get<Button>("btnConnect").PerformClick();
             Assert.False(port.IsOpen);
             Assert.Equal("Connect", Get<Button>("btnConnect").Text);
+
+            // OK with no port chosen: the error is shown and nothing reads as connected
+            var shown = false;
+            OnDialog(dialog =>
+            {
+                ((frmConnect)dialog).cbxPort.SelectedIndex = -1;
+                dialog.FormClosed += (s, e) => OnDialog(message => { shown = true; message.Close(); });
+                dialog.AcceptButton.PerformClick();
+            });
+            Get<Button>("btnConnect").PerformClick();
+            Assert.True(shown);
+            Assert.False(port.IsOpen);
+            Assert.Equal("Connect", Get<Button>("btnConnect").Text);
+            Assert.False(Get<Button>("btnSend").Enabled);
         }
 
         [Fact]
@@ -138,9 +153,9 @@ namespace SerialTester.Tests
         {
             Connect();
             Get<CheckBox>("cbxShowControl").Checked = true;
-            Send("hi[41]");
+            Send("hi[41][zz][FF]€");
             Wait(() => Log.Split('\n').Length > 2);
-            Assert.Equal(">>> hiA[CR][LF]\r\nhiA[CR][LF]\r\n", Log);
+            Assert.Equal(">>> hiA[zz]ÿ€[CR][LF]\r\nhiA[zz]ÿ?[CR][LF]\r\n", Log);
         }
 
         [Fact]
@@ -189,9 +204,29 @@ namespace SerialTester.Tests
             var path = Path.GetTempFileName();
             File.WriteAllText(path, "first\r\n\r\nsecond\nthird");
             Connect();
+            Send("File");   // no file open: sent as typed
+            Wait(() => Log.Split('\n').Length > 2);
+            Assert.Equal(">>> File\r\nFile\r\n", Log);
             OnDialog(dialog => AnswerFileDialog(dialog, path));
             Get<Button>("btnOpen").PerformClick();
             File.Delete(path);
+            var fileText = Get<TextBox>("tBxSend").Text;
+
+            // stopped after its first line, the file gives way to a text sent on reply
+            Get<Button>("btnSend").PerformClick();
+            Get<Button>("btnSend").PerformClick();
+            Get<ComboBox>("cbxRate").SelectedIndex = 1;
+            Send("ping");
+            Wait(() => Regex.Matches(Log, ">>> ping").Count >= 3);
+            Get<Button>("btnSend").PerformClick();
+            var pings = Regex.Matches(Log, ">>> ping").Count;
+            Assert.True(pings >= 3);
+            Assert.DoesNotContain("second", Log);
+
+            Wait(() => Regex.Matches(Log, "^ping", RegexOptions.Multiline).Count == pings);
+            Get<TextBox>("tBxComms").Clear();
+            Get<ComboBox>("cbxRate").SelectedIndex = 0;
+            Get<TextBox>("tBxSend").Text = fileText;
             Get<Button>("btnSend").PerformClick();
             Wait(() => Get<TextBox>("tBxSend").Text == "");
             Assert.Equal("Send", Get<Button>("btnSend").Text);
