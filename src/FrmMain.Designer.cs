@@ -150,7 +150,7 @@ namespace SerialTester
             // 
             resources.ApplyResources(this.lblRH, "lblRH");
             this.lblRH.Name = "lblRH";
-            this.lblRH.Click += new System.EventHandler(this.label2_Click);
+            this.lblRH.Click += new System.EventHandler(this.lblRH_Click);
             // 
             // lblB
             // 

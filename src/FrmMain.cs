@@ -50,9 +50,9 @@ namespace SerialTester
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             string strProductName = ((System.Reflection.AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(System.Reflection.AssemblyTitleAttribute), false)).Title;
             string strProductVersion = assembly.GetName().Version.ToString(3);
-            string strTrademark = ((System.Reflection.AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(assembly, typeof(System.Reflection.AssemblyCopyrightAttribute))).Copyright;
+            string strCopyright = ((System.Reflection.AssemblyCopyrightAttribute)Attribute.GetCustomAttribute(assembly, typeof(System.Reflection.AssemblyCopyrightAttribute))).Copyright;
 
-            toolStripStatusLabel1.Text = strProductName + " Version " + strProductVersion + " " + strTrademark;
+            toolStripStatusLabel1.Text = strProductName + " Version " + strProductVersion + " " + strCopyright;
             toggleRGB(false);
         }
 
@@ -328,26 +328,26 @@ namespace SerialTester
 
                 try
                 {
-                    var xx = sp.ReadExisting();
+                    var received = sp.ReadExisting();
                     string logMsg;
                     if (partMsg)
                     {
-                        logMsg = subMsg + xx;
+                        logMsg = subMsg + received;
                     }
                     else
                     {
-                        logMsg = xx;
+                        logMsg = received;
                     }
                     Invoke(new MethodInvoker(delegate
                     {
                         framingIndex = cbxFraming.SelectedIndex;
                     }));
-                    var logList1 = logMsg.Split(new string[] { FramingStrs[framingIndex] }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    var msgList = logMsg.Split(new string[] { FramingStrs[framingIndex] }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     partMsg = !(logMsg.EndsWith(FramingStrs[framingIndex]));      // then last in list is partial
                     if (partMsg)
                     {
-                        subMsg = logList1.Last();
-                        logList1.RemoveAt(logList1.Count - 1);
+                        subMsg = msgList.Last();
+                        msgList.RemoveAt(msgList.Count - 1);
                         RxCountdown = 500;
                     }
                     else
@@ -355,8 +355,7 @@ namespace SerialTester
                         subMsg = "";
                         RxCountdown = 0;
                     }
-                    foreach (var s in logList1)
-                        
+                    foreach (var s in msgList)
                     {
                         logList.Add(expandControl(s + FramingStrs[framingIndex]));
                         replied = true;
@@ -552,7 +551,7 @@ namespace SerialTester
 
         }
 
-        private void label2_Click(object sender, EventArgs e)
+        private void lblRH_Click(object sender, EventArgs e)
         {
 
         }
