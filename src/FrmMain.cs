@@ -89,8 +89,7 @@ namespace SerialTester
                             {
                                 serialPort1.PortName = frm.cbxPort.Text;
                                 serialPort1.BaudRate = Convert.ToInt32(frm.cbxBaud.Text);
-                                var p = frm.cbxParity.SelectedIndex;
-                                switch (p)
+                                switch (frm.cbxParity.SelectedIndex)
                                 {
                                     case 0: serialPort1.Parity = Parity.None; break;
                                     case 1: serialPort1.Parity = Parity.Odd; break;
@@ -109,7 +108,6 @@ namespace SerialTester
 
                             btnConnect.Text = lblConnect.Text.Split('|')[1];
                             btnSend.Enabled = true;
-                            btnSend.Enabled = true;
                         }
                     }
                 }
@@ -118,7 +116,6 @@ namespace SerialTester
             {
                 serialPort1.Close();
                 btnConnect.Text = lblConnect.Text.Split('|')[0];
-                btnSend.Enabled = false;
                 btnSend.Enabled = false;
             }
         }
